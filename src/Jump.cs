@@ -17,41 +17,38 @@ public class Jump : MonoBehaviour {
 					vel.y = jumps;
 					rigidbody.velocity = vel;
 					// Tilt follows vertical speed: with jumps 3, 90 + 3*3 gives 99 degrees on X.
-					Vector3 deg = new Vector3 ( 
-    				90 + (rigidbody.velocity * 3).y,
-    				270,
-    				90);
-    				var rot = transform.rotation;
-    				rot.eulerAngles = deg;
-    				transform.rotation = rot;
+					var rot = transform.rotation;
+					rot.eulerAngles = new Vector3 (
+						90 + rigidbody.velocity.y * 3,
+						270,
+						90);
+					transform.rotation = rot;
 				}
 			}
 		}
 		if(Input.GetKeyDown(KeyCode.Space)){
 			if(jumping==false){
 				jumping = true;
-				Vector3 vel2 = rigidbody.velocity;
-				vel2.y = jumps;
-				rigidbody.velocity = vel2;
-				Vector3 deg2 = new Vector3 ( 
-    			90 + (rigidbody.velocity * 3).y,
-    			270,
-    			90);
-    				var rot2 = transform.rotation;
-    				rot2.eulerAngles = deg2;
-    				transform.rotation = rot2;
+				Vector3 vel = rigidbody.velocity;
+				vel.y = jumps;
+				rigidbody.velocity = vel;
+				var rot = transform.rotation;
+				rot.eulerAngles = new Vector3 (
+					90 + rigidbody.velocity.y * 3,
+					270,
+					90);
+				transform.rotation = rot;
 			}
 		}
 		// Falling re-tilts each frame and clears jumping, so the next hop is allowed.
 		if(!(rigidbody.velocity.y >= 0)){
-				Vector3 deg3 = new Vector3 ( 
-    			90 + (rigidbody.velocity * 3).y,
-    			270,
-    			90);
-    			var rot3 = transform.rotation;
-    			rot3.eulerAngles = deg3;
-    			transform.rotation = rot3;
-				jumping = false;
+			var rot = transform.rotation;
+			rot.eulerAngles = new Vector3 (
+				90 + rigidbody.velocity.y * 3,
+				270,
+				90);
+			transform.rotation = rot;
+			jumping = false;
 		}
 	}
 }
