@@ -9,9 +9,8 @@ public class Tope2 : MonoBehaviour {
 	void OnTriggerEnter (Collider other) {
 		if(other == tope){
 			// Places tobj 4 units past pos, then gives it a fresh random height.
-			var pos2 = pos.localPosition.x + 4;
 			Vector3 p = tobj.localPosition;
-			p.x = pos2;
+			p.x = pos.localPosition.x + 4;
 			tobj.localPosition = p;
 			var rn = Random.Range(-2.8f,0.3f);
 			p = tobj.localPosition;
