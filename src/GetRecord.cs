@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GetRecord : MonoBehaviour {
 
-	public object getrec;
+	public int getrec;
 	public GUIText scoregui;
 
 	void Start () {
